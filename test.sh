@@ -1,4 +1,4 @@
-# Builds, starts the site as the README does, posts a login as the browser does and checks the redirect.
+# Posts a login as the page's script does and checks the redirect.
 dotnet build src || exit 1
 lighttpd -D -f lighttpd.conf & trap "kill $!" EXIT
 l=$(curl -si --retry 20 --retry-connrefused localhost:8080/ExecutiveLogin.aspx -d __EVENTTARGET=lnklg \

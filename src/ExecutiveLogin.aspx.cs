@@ -16,8 +16,8 @@ public partial class ExecutiveLogin : System.Web.UI.Page
 
         URLMessage urlMessage = new URLMessage();
 
-        var query = "ExecutiveUserName=" + temp.ExecutiveUserName + "&ExecutiveUserID=" + temp.ExecutiveUserID +
-                  "&TokenRights=" + temp.TokenRights + "&AppMode=1";
+        var query = "ExecutiveUserName=" + HttpUtility.UrlEncode(temp.ExecutiveUserName) + "&ExecutiveUserID=" + HttpUtility.UrlEncode(temp.ExecutiveUserID) +
+                  "&TokenRights=" + HttpUtility.UrlEncode(temp.TokenRights) + "&AppMode=1";
 
         var encrypted = urlMessage.Encrypt(query);
         var url = "ExecutiveDashboard.aspx?";
