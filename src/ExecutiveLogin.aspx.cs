@@ -12,12 +12,12 @@ public partial class ExecutiveLogin : System.Web.UI.Page
     }
     protected void lnklg_Click(object sender, EventArgs e)
     {
-        var temp = JsonConvert.DeserializeObject<LoginResponse>(Request[postEventArgumentID]);
+        var login = JsonConvert.DeserializeObject<LoginResponse>(Request[postEventArgumentID]);
 
         URLMessage urlMessage = new URLMessage();
 
-        var query = "ExecutiveUserName=" + HttpUtility.UrlEncode(temp.ExecutiveUserName) + "&ExecutiveUserID=" + HttpUtility.UrlEncode(temp.ExecutiveUserID) +
-                  "&TokenRights=" + HttpUtility.UrlEncode(temp.TokenRights) + "&AppMode=1";
+        var query = "ExecutiveUserName=" + HttpUtility.UrlEncode(login.ExecutiveUserName) + "&ExecutiveUserID=" + HttpUtility.UrlEncode(login.ExecutiveUserID) +
+                  "&TokenRights=" + HttpUtility.UrlEncode(login.TokenRights) + "&AppMode=1";
 
         var encrypted = urlMessage.Encrypt(query);
         var url = "ExecutiveDashboard.aspx?";
